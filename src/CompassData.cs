@@ -1,4 +1,5 @@
 using COMPASSTestData;
+using Selmetra.XCal;
 using Selmetra.XCal.ExtensionMethods;
 using System;
 using System.Linq;
