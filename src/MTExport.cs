@@ -502,7 +502,7 @@ namespace Selmetra.MetrLink
         #endregion
 
         #region <<Private Functions>>
-        private static void Authenticate(OdbcConnection conn)
+        internal static void Authenticate(OdbcConnection conn)
         {
             using (OdbcCommand validate = new OdbcCommand())
             {
