@@ -36,7 +36,7 @@ namespace Selmetra.MetrLink
                     continue;
                 }
                 
-                if (w == "REQUIRED")
+                if (w.Trim() == "REQUIRED")
                 {
                     isRequired = true;
                     continue;
