@@ -237,12 +237,11 @@ namespace Selmetra.MetrLink
                     browseAssets.ShowDialog();
 
                     // Closing the window without OK leaves AssetSelected false, and the call
-                    // reports false with updateDut cleared. In that case no rows are added and
-                    // selectedRecordIndex keeps its input value.
+                    // reports false. In that case no rows are added, and selectedRecordIndex and
+                    // updateDut keep their input values.
                     if (!browseAssets.AssetSelected)
                     {
                         browseAssets.Close();
-                        updateDut = false;
                         Cursor.Current = Cursors.Default;
                         return false;
                     }
@@ -254,9 +253,9 @@ namespace Selmetra.MetrLink
                 else
                 {
                     updateDut = false;
-                    // Without the UI no asset is chosen; with an empty selection, the matching
-                    // test below can only hit rows whose first column is empty.
-                    selectedRecordIndex = -1;
+                    // Without the UI no asset is chosen and selectedRecordIndex keeps its input
+                    // value; with an empty selection, the matching test below can only hit rows
+                    // whose first column is empty.
                     mTagSelection = string.Empty;
 
                     Cursor.Current = Cursors.Default;
