@@ -25,7 +25,7 @@ Database = $root/build/metbase.db
 Driver = $root/build/libmetbaseodbc.so
 Database = $root/build/test.db
 INI
-  dotnet build example --nologo -v q -clp:"ErrorsOnly;NoSummary" >&2
+  dotnet build example --nologo -v q > build/dotnet-build.log || { cat build/dotnet-build.log >&2; return 1; }
 }
 
 display() {
