@@ -34,7 +34,6 @@ display() {
 
 export ODBCINI=$root/build/odbc.ini
 export METBASE_DSN=${METBASE_DSN:-METBASE} METBASE_UID=${METBASE_UID:-metbase} METBASE_PWD=${METBASE_PWD:-metbase}
-export MONO_IOMAP=all
 
 case "${1:-}" in
   test)
