@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 
 namespace Selmetra.XCal
@@ -10,9 +11,9 @@ namespace Selmetra.XCal
         /// </summary>
         internal static string QuoteExtract(string text, int start, int end, string separator)
         {
-            string[] parts = text.Split(new[] { separator }, System.StringSplitOptions.None);
+            string[] parts = text.Split(new[] { separator }, StringSplitOptions.None);
             if (start >= parts.Length) return string.Empty;
-            return string.Join(separator, parts, start, System.Math.Min(end, parts.Length) - start);
+            return string.Join(separator, parts, start, Math.Min(end, parts.Length) - start);
         }
 
         /// <summary>

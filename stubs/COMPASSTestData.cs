@@ -86,13 +86,13 @@ namespace COMPASSTestData
                 var row = DataPointCollection.Row(i, j, k, ii);
                 return column < row.Length ? row[column] : string.Empty;
             }
-            return Section("Data").Get(id);
+            return new clsSection(Section("Data")).Get(id);
         }
 
-        private clsSection Section(string name)
+        private Dictionary<string, string> Section(string name)
         {
             Dictionary<string, string> values;
-            return new clsSection(sections.TryGetValue(name, out values) ? values : new Dictionary<string, string>());
+            return sections.TryGetValue(name, out values) ? values : new Dictionary<string, string>();
         }
 
         private void Clear()
@@ -133,11 +133,6 @@ namespace COMPASSTestData
             this.values = values;
         }
 
-        internal clsSection(clsSection section)
-            : this(section.values)
-        {
-        }
-
         internal string Get(string key)
         {
             string value;
@@ -147,7 +142,7 @@ namespace COMPASSTestData
 
     public class clsGeneralHeader : clsSection
     {
-        internal clsGeneralHeader(clsSection section) : base(section) { }
+        internal clsGeneralHeader(Dictionary<string, string> values) : base(values) { }
         public string FileDate { get { return Get("FileDate"); } }
         public string FileTime { get { return Get("FileTime"); } }
         public string UserID { get { return Get("UserID"); } }
@@ -155,13 +150,13 @@ namespace COMPASSTestData
 
     public class clsInstrument : clsSection
     {
-        internal clsInstrument(clsSection section) : base(section) { }
+        internal clsInstrument(Dictionary<string, string> values) : base(values) { }
         public string Identification { get { return Get("Identification"); } }
     }
 
     public class clsDUT : clsInstrument
     {
-        internal clsDUT(clsSection section) : base(section) { }
+        internal clsDUT(Dictionary<string, string> values) : base(values) { }
 
         public double Span
         {
