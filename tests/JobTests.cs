@@ -206,7 +206,7 @@ namespace Selmetra.MetrLink.Tests
             Assert.True(com.GetCalibrationInfoFromInventoryTag("J9D", info));
             object first = 1;
             var cTag = Fixtures.Rows((VBA.Collection)info.Item(ref first))[0].Split(new[] { "##" }, StringSplitOptions.None)[1];
-            Assert.Equal(new[] { "EXPORT-REF" }, new[] { Fixtures.Sql("SELECT group_concat(C2340) FROM Standards WHERE cTag = ?", cTag) });
+            Assert.Equal("EXPORT-REF", Fixtures.Sql("SELECT group_concat(C2340) FROM Standards WHERE cTag = ?", cTag));
             Assert.Equal("WO-PROMPT", Fixtures.Sql("SELECT C2330 FROM Calibration WHERE cTag = ?", cTag));
 
             var table = new VBA.Collection();
