@@ -14,8 +14,6 @@ prepare() {
       -Wl,--no-as-needed -L"$odbc" -l:libsqlite3odbc.so -Wl,-rpath,"$odbc" -ldl
   fi
   [ -f build/metbase.db ] || sqlite3 build/metbase.db < stubs/metbase/schema.sql
-  rm -f build/test.db
-  sqlite3 build/test.db < stubs/metbase/schema.sql
   cat > build/odbc.ini <<INI
 [METBASE]
 Driver = $root/build/libmetbaseodbc.so
@@ -38,6 +36,8 @@ export METBASE_DSN=${METBASE_DSN:-METBASE} METBASE_UID=${METBASE_UID:-metbase} M
 case "${1:-}" in
   test)
     prepare
+    rm -f build/test.db
+    sqlite3 build/test.db < stubs/metbase/schema.sql
     display dotnet test tests --nologo
     ;;
   example)

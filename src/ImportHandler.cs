@@ -73,11 +73,12 @@ namespace Selmetra.Calibration.Metbase.Import
                     MTExport.Authenticate(conn);
                     string table = formsData ? "Calibration" : "results";
                     List<string> columns = GetColumns(conn, table);
+                    string definitionFields = string.Join(Environment.NewLine, definition.Skip(1));
                     using (OdbcTransaction transaction = conn.BeginTransaction())
                     {
                         for (int n = 0; n < lines.Length; n++)
                         {
-                            string fieldText = string.Join(Environment.NewLine, definition.Skip(1));
+                            string fieldText = definitionFields;
                             string valueText = lines[n];
                             if (prompts != null)
                             {
