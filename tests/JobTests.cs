@@ -135,7 +135,7 @@ namespace Selmetra.MetrLink.Tests
             int index = 0;
             bool updateDut = false;
 
-            WhenDialogShows(form =>
+            WhenDialogShows("BrowseAssets", form =>
             {
                 title = form.Text;
                 var grid = (DataGridView)form.Controls["AdapterGrid"];
@@ -151,7 +151,7 @@ namespace Selmetra.MetrLink.Tests
             Assert.True(updateDut);
 
             bool savedFlag = false;
-            WhenDialogShows(form =>
+            WhenDialogShows("BrowseAssets", form =>
             {
                 savedFlag = ((CheckBox)form.Controls["checkUpdateCompass"]).Checked;
                 ((CheckBox)form.Controls["checkUpdateCompass"]).Checked = false;
@@ -169,14 +169,14 @@ namespace Selmetra.MetrLink.Tests
         }
 
         /// <summary>
-        /// Runs the action on the asset dialog once it is shown, from the dialog's own message loop.
+        /// Runs the action on the named dialog once it is shown, from the dialog's own message loop.
         /// </summary>
-        private static void WhenDialogShows(Action<Form> action)
+        private static void WhenDialogShows(string name, Action<Form> action)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
-                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "BrowseAssets" && f.Visible);
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == name && f.Visible);
                 if (form == null) return;
                 timer.Stop();
                 action(form);
@@ -237,11 +237,20 @@ namespace Selmetra.MetrLink.Tests
         }
 
         [Fact]
-        public void LoginAndConnectionString()
+        public void LoginDialogAndConnectionString()
         {
-            var com = Fixtures.NewCom();
-            Assert.True(com.TestLogin());
+            var com = new COM();
+            WhenDialogShows("Login", form =>
+            {
+                form.Controls["textDsn"].Text = "METBASE_TEST";
+                form.Controls["textUid"].Text = "metbase";
+                form.Controls["textPwd"].Text = "metbase";
+                ((Button)form.Controls["buttonOK"]).PerformClick();
+            });
+            com.ShowMetBaseLoginScreen();
+
             Assert.Equal(Fixtures.ConnectionString, com.ConnectionString);
+            Assert.True(com.TestLogin());
             com.Pwd = " ";
             Assert.Equal("", com.ConnectionString);
             com = Fixtures.NewCom();
