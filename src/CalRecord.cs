@@ -1092,7 +1092,7 @@ namespace Selmetra.MetrLink
         internal string C2388
         {
             get { return c2388 == "-9999" ? "NULL" : c2388; }
-            set { c2388 = value.FormatNumber(c2388Format, decimalSeparator).Truncate(9, 2); }
+            set { c2388 = value.FormatNumber(c2388Format, decimalSeparator).Truncate(2); }
         }
 
         /// <summary>
@@ -1110,7 +1110,7 @@ namespace Selmetra.MetrLink
         internal string C2390
         {
             get { return c2390 == "-9999" ? "NULL" : c2390; }
-            set { c2390 = value.FormatNumber(c2390Format, decimalSeparator).Truncate(9, 2); }
+            set { c2390 = value.FormatNumber(c2390Format, decimalSeparator).Truncate(2); }
         }
 
         /// <summary>
@@ -1128,7 +1128,7 @@ namespace Selmetra.MetrLink
         internal string C2392
         {
             get { return c2392 == "-9999" ? "NULL" : c2392; }
-            set { c2392 = value.FormatNumber(c2392Format, decimalSeparator).Truncate(2); }
+            set { c2392 = value.FormatNumber(c2392Format, decimalSeparator).Truncate(9, 2); }
         }
 
         /// <summary>
@@ -1471,9 +1471,17 @@ namespace Selmetra.MetrLink
                     sbValues.Append(Utility.SqlSeparator);
                 }
 
-                // Add the Asset References
-                AppendReferenceDefs(ref sbFields);
-                AppendReferenceValues(ref sbValues);
+                // Add the Asset References, one numbered C2340 column each
+                string references = string.Empty;
+                CountUniqueAssetReferences(ref references);
+                string[] referenceValues = references.Split(new[] { Utility.ExportSeparator }, StringSplitOptions.None);
+                for (int i = 1; i < referenceValues.Length; i++)
+                {
+                    sbFields.Append("C2340_" + i);
+                    sbFields.Append(Utility.SqlSeparator);
+                    sbValues.Append(referenceValues[i]);
+                    sbValues.Append(Utility.SqlSeparator);
+                }
 
                 if (C2362 != "NULL")
                 {
@@ -2746,7 +2754,7 @@ namespace Selmetra.MetrLink
             }
 
             if (AssetNumberRef2 != "NULL" &&
-                 !sb.ToString().Contains(AssetNumberRef2))
+                 !(sb.ToString() + Utility.ExportSeparator).Contains(Utility.ExportSeparator + AssetNumberRef2 + Utility.ExportSeparator))
             {
                 sb.Append(Utility.ExportSeparator);
                 sb.Append(AssetNumberRef2);
@@ -2754,7 +2762,7 @@ namespace Selmetra.MetrLink
             }
 
             if (AssetNumberRef3 != "NULL" &&
-                 !sb.ToString().Contains(AssetNumberRef3))
+                 !(sb.ToString() + Utility.ExportSeparator).Contains(Utility.ExportSeparator + AssetNumberRef3 + Utility.ExportSeparator))
             {
                 sb.Append(Utility.ExportSeparator);
                 sb.Append(AssetNumberRef3);
@@ -2762,7 +2770,7 @@ namespace Selmetra.MetrLink
             }
 
             if (AssetNumberRef4 != "NULL" &&
-                 !sb.ToString().Contains(AssetNumberRef4))
+                 !(sb.ToString() + Utility.ExportSeparator).Contains(Utility.ExportSeparator + AssetNumberRef4 + Utility.ExportSeparator))
             {
                 sb.Append(Utility.ExportSeparator);
                 sb.Append(AssetNumberRef4);
@@ -2770,7 +2778,7 @@ namespace Selmetra.MetrLink
             }
 
             if (AssetNumberRef5 != "NULL" &&
-                 !sb.ToString().Contains(AssetNumberRef5))
+                 !(sb.ToString() + Utility.ExportSeparator).Contains(Utility.ExportSeparator + AssetNumberRef5 + Utility.ExportSeparator))
             {
                 sb.Append(Utility.ExportSeparator);
                 sb.Append(AssetNumberRef5);
@@ -2778,7 +2786,7 @@ namespace Selmetra.MetrLink
             }
 
             if (AssetNumberRef6 != "NULL" &&
-                 !sb.ToString().Contains(AssetNumberRef6))
+                 !(sb.ToString() + Utility.ExportSeparator).Contains(Utility.ExportSeparator + AssetNumberRef6 + Utility.ExportSeparator))
             {
                 sb.Append(Utility.ExportSeparator);
                 sb.Append(AssetNumberRef6);
@@ -2786,7 +2794,7 @@ namespace Selmetra.MetrLink
             }
 
             if (AssetNumberRef7 != "NULL" &&
-                 !sb.ToString().Contains(AssetNumberRef7))
+                 !(sb.ToString() + Utility.ExportSeparator).Contains(Utility.ExportSeparator + AssetNumberRef7 + Utility.ExportSeparator))
             {
                 sb.Append(Utility.ExportSeparator);
                 sb.Append(AssetNumberRef7);
@@ -2794,7 +2802,7 @@ namespace Selmetra.MetrLink
             }
 
             if (AssetNumberRef8 != "NULL" &&
-                 !sb.ToString().Contains(AssetNumberRef8))
+                 !(sb.ToString() + Utility.ExportSeparator).Contains(Utility.ExportSeparator + AssetNumberRef8 + Utility.ExportSeparator))
             {
                 sb.Append(Utility.ExportSeparator);
                 sb.Append(AssetNumberRef8);
@@ -2802,7 +2810,7 @@ namespace Selmetra.MetrLink
             }
 
             if (AssetNumberRef9 != "NULL" &&
-                !sb.ToString().Contains(AssetNumberRef9))
+                !(sb.ToString() + Utility.ExportSeparator).Contains(Utility.ExportSeparator + AssetNumberRef9 + Utility.ExportSeparator))
             {
                 sb.Append(Utility.ExportSeparator);
                 sb.Append(AssetNumberRef9);
@@ -2810,7 +2818,7 @@ namespace Selmetra.MetrLink
             }
 
             if (AssetNumberRef10 != "NULL" &&
-                !sb.ToString().Contains(AssetNumberRef10))
+                !(sb.ToString() + Utility.ExportSeparator).Contains(Utility.ExportSeparator + AssetNumberRef10 + Utility.ExportSeparator))
             {
                 sb.Append(Utility.ExportSeparator);
                 sb.Append(AssetNumberRef10);

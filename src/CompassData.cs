@@ -2,6 +2,7 @@ using COMPASSTestData;
 using Selmetra.XCal;
 using Selmetra.XCal.ExtensionMethods;
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -219,7 +220,7 @@ namespace Selmetra.MetrLink
                                         calibration.Coefficients = "NULL";
                                     }
                                 }
-                                else if (i == testData.DataPointCollection.Count() && j == testData.DataPointCollection.Item(iDataPt).Count() && k == testData.DataPointCollection.Item(iDataPt).Item(jRef).Count() && ii == numData)
+                                if (i == testData.DataPointCollection.Count() && j == testData.DataPointCollection.Item(iDataPt).Count() && k == testData.DataPointCollection.Item(iDataPt).Item(jRef).Count() && ii == numData)
                                 {
                                     col = "100002";
                                     tempBuf = testData.SelectDataItemFromID(col, ref bRangeOnly, i, j, k, ii, ref DataSetNum);
@@ -364,7 +365,7 @@ namespace Selmetra.MetrLink
                                     // tolerance limit, formatted with the 200015 format. Example:
                                     // 5.00 and 0.25 give 4.75. Any parse failure leaves the field
                                     // empty.
-                                    record.Tol_neg = ((double.Parse(inputValue)) - (double.Parse(toleranceLimit))).ToString().FormatNumber(tolRefFormat, decimalSeparator);
+                                    record.Tol_neg = (double.Parse(inputValue.Replace(decimalSeparator, '.'), CultureInfo.InvariantCulture) - double.Parse(toleranceLimit.Replace(decimalSeparator, '.'), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture).FormatNumber(tolRefFormat, decimalSeparator);
                                 }
                                 catch
                                 {
@@ -376,7 +377,7 @@ namespace Selmetra.MetrLink
                                 {
                                     // Mirrors the negative bound. With 5.00 and 0.25 the positive
                                     // bound is 5.25.
-                                    record.Tol_pos = ((double.Parse(inputValue)) + (double.Parse(toleranceLimit))).ToString().FormatNumber(tolRefFormat, decimalSeparator);
+                                    record.Tol_pos = (double.Parse(inputValue.Replace(decimalSeparator, '.'), CultureInfo.InvariantCulture) + double.Parse(toleranceLimit.Replace(decimalSeparator, '.'), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture).FormatNumber(tolRefFormat, decimalSeparator);
                                 }
                                 catch
                                 {
@@ -390,15 +391,15 @@ namespace Selmetra.MetrLink
                                 // value does the same.
                                 try
                                 {
-                                    var temp = double.Parse(toleranceLimit);
-                                    var temp2 = double.Parse(priority);
+                                    var temp = double.Parse(toleranceLimit.Replace(decimalSeparator, '.'), CultureInfo.InvariantCulture);
+                                    var temp2 = double.Parse(priority.Replace(decimalSeparator, '.'), CultureInfo.InvariantCulture);
                                     if (temp == 0 || temp2 == 0)
                                     {
                                         record.Tur = string.Empty;
                                     }
                                     else
                                     {
-                                        record.Tur = (temp / temp2).ToString().FormatNumber(tolRefFormat, decimalSeparator);
+                                        record.Tur = (temp / temp2).ToString(CultureInfo.InvariantCulture).FormatNumber(tolRefFormat, decimalSeparator);
                                     }
                                 }
                                 catch
@@ -434,10 +435,10 @@ namespace Selmetra.MetrLink
                                 // the tolerance parse as numbers; otherwise they stay at whatever
                                 // the new record holds. Example: Fixq 10.0 and Tol 0.5 give 9.5
                                 // and 10.5.
-                                if (double.TryParse(record.Fixq, out dLowerLimit) && double.TryParse(record.Tol, out dUpperLimit))
+                                if (double.TryParse(record.Fixq.Replace(decimalSeparator, '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out dLowerLimit) && double.TryParse(record.Tol.Replace(decimalSeparator, '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out dUpperLimit))
                                 {
-                                    record.Lower_limit = (dLowerLimit - dUpperLimit).ToString().FormatNumber(tolFormat, decimalSeparator);
-                                    record.Upper_limit = (dLowerLimit + dUpperLimit).ToString().FormatNumber(tolFormat, decimalSeparator);
+                                    record.Lower_limit = (dLowerLimit - dUpperLimit).ToString(CultureInfo.InvariantCulture).FormatNumber(tolFormat, decimalSeparator);
+                                    record.Upper_limit = (dLowerLimit + dUpperLimit).ToString(CultureInfo.InvariantCulture).FormatNumber(tolFormat, decimalSeparator);
                                 }
                                 record.Result_type = "Numeric";
                                 record.Corr_flag = "0";

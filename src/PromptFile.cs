@@ -19,7 +19,7 @@ namespace Selmetra.MetrLink
                 {
                     PromptLine prompt = new PromptLine(line);
 
-                    if (definitions.ToLower().Contains(prompt.Field.ToLower()))
+                    if (definitions.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Any(d => d.ToLower() == prompt.Field.Trim().ToLower()))
                     {
                         //override
                         if (prompt.IsRequired && prompt.DefaultValue.Trim().Length > 0)

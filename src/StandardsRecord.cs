@@ -91,31 +91,31 @@ namespace Selmetra.MetrLink
 
                 if (C2340_1 != "NULL")
                 {
-                    sbFields.Append("C2340"); sbFields.Append(Utility.SqlSeparator);
+                    sbFields.Append("C2340_1"); sbFields.Append(Utility.SqlSeparator);
                     sbValues.Append(C2340_1); sbValues.Append(Utility.SqlSeparator);
                     if (C2340_2 != "NULL")
                     {
-                        sbFields.Append("C2340"); sbFields.Append(Utility.SqlSeparator);
+                        sbFields.Append("C2340_2"); sbFields.Append(Utility.SqlSeparator);
                         sbValues.Append(C2340_2); sbValues.Append(Utility.SqlSeparator);
                         if (C2340_3 != "NULL")
                         {
-                            sbFields.Append("C2340"); sbFields.Append(Utility.SqlSeparator);
+                            sbFields.Append("C2340_3"); sbFields.Append(Utility.SqlSeparator);
                             sbValues.Append(C2340_3); sbValues.Append(Utility.SqlSeparator);
                             if (C2340_4 != "NULL")
                             {
-                                sbFields.Append("C2340"); sbFields.Append(Utility.SqlSeparator);
+                                sbFields.Append("C2340_4"); sbFields.Append(Utility.SqlSeparator);
                                 sbValues.Append(C2340_4); sbValues.Append(Utility.SqlSeparator);
                                 if (C2340_5 != "NULL")
                                 {
-                                    sbFields.Append("C2340"); sbFields.Append(Utility.SqlSeparator);
+                                    sbFields.Append("C2340_5"); sbFields.Append(Utility.SqlSeparator);
                                     sbValues.Append(C2340_5); sbValues.Append(Utility.SqlSeparator);
                                     if (C2340_6 != "NULL")
                                     {
-                                        sbFields.Append("C2340"); sbFields.Append(Utility.SqlSeparator);
+                                        sbFields.Append("C2340_6"); sbFields.Append(Utility.SqlSeparator);
                                         sbValues.Append(C2340_6); sbValues.Append(Utility.SqlSeparator);
                                         if (C2340_7 != "NULL")
                                         {
-                                            sbFields.Append("C2340"); sbFields.Append(Utility.SqlSeparator);
+                                            sbFields.Append("C2340_7"); sbFields.Append(Utility.SqlSeparator);
                                             sbValues.Append(C2340_7); sbValues.Append(Utility.SqlSeparator);
                                         }
                                     }

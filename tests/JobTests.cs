@@ -189,12 +189,13 @@ namespace Selmetra.MetrLink.Tests
         {
             Fixtures.Asset("J9D", "EXPORT-DUT");
             Fixtures.Asset("J9R", "EXPORT-REF");
+            Fixtures.Asset("J9S", "EXPORT-RE");
             var events = new List<string>();
             var com = Fixtures.NewCom(events);
             com.DecimalSeparator = ",";
             var dir = Fixtures.TempDir();
             File.WriteAllText(Path.Combine(dir, "compassexport.prm"), "FIELD=2330 | REQUIRED | DEFAULT=WO-PROMPT");
-            var file = Fixtures.TestDataFile("EXPORT-DUT", "[Ref]\nIdentification=EXPORT-REF\n[RefRaw1]\nIdentification=EXPORT-GONE", Point1, Point2);
+            var file = Fixtures.TestDataFile("EXPORT-DUT", "[Ref]\nIdentification=EXPORT-REF\n[RefRaw1]\nIdentification=EXPORT-GONE\n[RefRaw2]\nIdentification=EXPORT-RE", Point1, Point2);
             var testData = new clsDataClass();
             testData.LoadFile(ref file);
 
@@ -206,7 +207,7 @@ namespace Selmetra.MetrLink.Tests
             Assert.True(com.GetCalibrationInfoFromInventoryTag("J9D", info));
             object first = 1;
             var cTag = Fixtures.Rows((VBA.Collection)info.Item(ref first))[0].Split(new[] { "##" }, StringSplitOptions.None)[1];
-            Assert.Equal("EXPORT-REF", Fixtures.Sql("SELECT group_concat(C2340) FROM Standards WHERE cTag = ?", cTag));
+            Assert.Equal("EXPORT-REF,EXPORT-RE", Fixtures.Sql("SELECT group_concat(C2340) FROM Standards WHERE cTag = ?", cTag));
             Assert.Equal("WO-PROMPT", Fixtures.Sql("SELECT C2330 FROM Calibration WHERE cTag = ?", cTag));
 
             var table = new VBA.Collection();
@@ -220,6 +221,8 @@ namespace Selmetra.MetrLink.Tests
             Assert.Equal(2, rows.Count);
             Assert.StartsWith("0|10,000|1|10,000|k|Pa|10,000|m|bar|10,002|k|Pa|", rows[0]);
             Assert.StartsWith("1|20,000|2|20,000|k|Pa|", rows[1]);
+            Assert.Contains("|9,952|k|Pa|10,052|k|Pa|5,000|", rows[0]);
+            Assert.Equal("9,950|10,050", Fixtures.Sql("SELECT Lower_limit || '|' || Upper_limit FROM results WHERE ctag = ? AND row_num = '0'", cTag));
         }
 
         [Fact]

@@ -80,15 +80,29 @@ namespace Selmetra.MetrLink.Tests
         }
 
         [Fact]
+        public void RecordsSqlFieldsAndValues()
+        {
+            var calibration = new CalRecord { AssetNumberDUT = "DUT-1", AssetNumberRef1 = "R12", AssetNumberRef2 = "R1", AssetNumberRef3 = "R12", C2392 = "12.345" };
+            Assert.True(calibration.SetFieldsAndValues());
+            Assert.Equal("I4201,C2340_1,C2340_2,C2392", calibration.Fields);
+            Assert.Equal("DUT-1,R12,R1,12.35", calibration.Values);
+
+            var standards = new StandardsRecord { C2340_1 = "S1", C2340_2 = "S2" };
+            Assert.True(standards.SetFieldsAndValues());
+            Assert.Equal("C2340_1,C2340_2", standards.Fields);
+            Assert.Equal("S1,S2", standards.Values);
+        }
+
+        [Fact]
         public void PromptFileOverridesAndAppendsRequiredDefaults()
         {
-            var prompts = new[] { "; comment", "", "FIELD=2330 | REQUIRED | DEFAULT=WO-9", "FIELD = Tech | REQUIRED | DEFAULT = Smith", "FIELD=2314 | DEFAULT=OPTIONAL" };
+            var prompts = new[] { "; comment", "", "FIELD=2330 | REQUIRED | DEFAULT=WO-9", "FIELD = Tech | REQUIRED | DEFAULT = Smith", "FIELD=2314 | DEFAULT=OPTIONAL", "FIELD=230 | REQUIRED | DEFAULT=X" };
             string definitions = "4201" + Environment.NewLine + "2301" + Environment.NewLine + "2330", values = "A|B|C";
 
             PromptFile.GetAdditionalValuesFromPromptFile(prompts, ref definitions, ref values);
 
-            Assert.Equal(new[] { "4201", "2301", "2330", "TECH" }, definitions.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
-            Assert.Equal("A|B|WO-9|SMITH", values);
+            Assert.Equal(new[] { "4201", "2301", "2330", "TECH", "230" }, definitions.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+            Assert.Equal("A|B|WO-9|SMITH|X", values);
             Assert.Throws<ApplicationException>(() => new PromptLine("FIELD=X | REQUIRED"));
         }
 
