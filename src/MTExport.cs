@@ -10,7 +10,7 @@ namespace Selmetra.MetrLink
     {
         #region << Status Events >>
 
-        private string message;
+        private string message = string.Empty;
         internal event ShowStatus Status;
         internal delegate void ShowStatus(string status);
         private void OnStatus(string status)
@@ -59,7 +59,7 @@ namespace Selmetra.MetrLink
                     {
                         resultsCmd.Connection = conn;
                         resultsCmd.CommandText = "SELECT mTag FROM mt.AssetList WHERE I4201 = " + assetNumber.ToQuotedSQL();
-                        return (string)resultsCmd.ExecuteScalar();
+                        return Convert.ToString(resultsCmd.ExecuteScalar());
                     }
                 }
             }
@@ -310,8 +310,9 @@ namespace Selmetra.MetrLink
                 }
                 return null;
             }
-            catch 
+            catch (Exception ex)
             {
+                Utility.ShowError(ex);
                 return null;
             }
         }
