@@ -124,8 +124,9 @@ namespace Selmetra.MetrLink
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            if (currentRow >= 0 && currentRow < AdapterGrid.Rows.Count)
-                currentMtag = Convert.ToString(AdapterGrid.Rows[currentRow].Cells[0x0].Value);
+            if (currentRow < 0 || currentRow >= AdapterGrid.Rows.Count)
+                return;
+            currentMtag = Convert.ToString(AdapterGrid.Rows[currentRow].Cells[0x0].Value);
             assetSelected = true;
             updateDut = checkUpdateCompass.Checked;
             // Hide rather than Close keeps the form alive so the caller can read AssetSelected,
@@ -158,10 +159,12 @@ namespace Selmetra.MetrLink
         {
             try
             {
-                var key = Registry.CurrentUser.OpenSubKey("Software\\Selmetra\\DHI\\Compass\\MET/TRACK Export");
-                if (key != null)
+                using (var key = Registry.CurrentUser.OpenSubKey("Software\\Selmetra\\DHI\\Compass\\MET/TRACK Export"))
                 {
-                    return key.GetValue("Update DUT", "0").ToString() == "1";
+                    if (key != null)
+                    {
+                        return key.GetValue("Update DUT", "0").ToString() == "1";
+                    }
                 }
                 return false;
             }
@@ -175,10 +178,12 @@ namespace Selmetra.MetrLink
         {
             try
             {
-                var key = Registry.CurrentUser.CreateSubKey("Software\\Selmetra\\DHI\\Compass\\MET/TRACK Export");
-                if (key != null)
+                using (var key = Registry.CurrentUser.CreateSubKey("Software\\Selmetra\\DHI\\Compass\\MET/TRACK Export"))
                 {
-                    key.SetValue("Update DUT", updateDUT ? "1" : "0");
+                    if (key != null)
+                    {
+                        key.SetValue("Update DUT", updateDUT ? "1" : "0");
+                    }
                 }
             }
             catch

@@ -242,6 +242,7 @@ namespace Selmetra.MetrLink
                     if (!browseAssets.AssetSelected)
                     {
                         browseAssets.Close();
+                        browseAssets.Dispose();
                         Cursor.Current = Cursors.Default;
                         return false;
                     }
@@ -249,13 +250,13 @@ namespace Selmetra.MetrLink
                     updateDut = browseAssets.UpdateDut;
                     mTagSelection = browseAssets.CurrentMTag;
                     browseAssets.Close();
+                    browseAssets.Dispose();
                 }
                 else
                 {
                     updateDut = false;
                     // Without the UI no asset is chosen and selectedRecordIndex keeps its input
-                    // value; with an empty selection, the matching test below can only hit rows
-                    // whose first column is empty.
+                    // value: the matching test below runs only for a selection from the dialog.
                     mTagSelection = string.Empty;
 
                     Cursor.Current = Cursors.Default;
@@ -279,7 +280,7 @@ namespace Selmetra.MetrLink
                     {
                         // Column 0 is compared as text against the mTag read from the hidden grid
                         // column, so both sides come from the same first column.
-                        if (c == 0 && mTagSelection == recordTable.Rows[i].ItemArray[c].ToString())
+                        if (c == 0 && showUi && mTagSelection == recordTable.Rows[i].ItemArray[c].ToString())
                         {
                             selectedRecordIndex = i;
                         }
@@ -720,6 +721,7 @@ namespace Selmetra.MetrLink
         /// </summary>
 		public void ShowMetBaseLoginScreen()
 		{
+			login.Dispose();
 			login = new Login();
 			login.ShowDialog();
 
@@ -728,6 +730,7 @@ namespace Selmetra.MetrLink
 			mtExport.Pwd = login.Pwd;
 
 			login.Close();
+			login.Dispose();
 		}
 
         /// <summary>
