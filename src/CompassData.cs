@@ -365,7 +365,7 @@ namespace Selmetra.MetrLink
                                     // tolerance limit, formatted with the 200015 format. Example:
                                     // 5.00 and 0.25 give 4.75. Any parse failure leaves the field
                                     // empty.
-                                    record.Tol_neg = (double.Parse(inputValue.Replace(decimalSeparator, '.'), CultureInfo.InvariantCulture) - double.Parse(toleranceLimit.Replace(decimalSeparator, '.'), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture).FormatNumber(tolRefFormat, decimalSeparator);
+                                    record.Tol_neg = (inputValue.ParseNumber(decimalSeparator) - toleranceLimit.ParseNumber(decimalSeparator)).ToString(CultureInfo.InvariantCulture).FormatNumber(tolRefFormat, decimalSeparator);
                                 }
                                 catch
                                 {
@@ -377,7 +377,7 @@ namespace Selmetra.MetrLink
                                 {
                                     // Mirrors the negative bound. With 5.00 and 0.25 the positive
                                     // bound is 5.25.
-                                    record.Tol_pos = (double.Parse(inputValue.Replace(decimalSeparator, '.'), CultureInfo.InvariantCulture) + double.Parse(toleranceLimit.Replace(decimalSeparator, '.'), CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture).FormatNumber(tolRefFormat, decimalSeparator);
+                                    record.Tol_pos = (inputValue.ParseNumber(decimalSeparator) + toleranceLimit.ParseNumber(decimalSeparator)).ToString(CultureInfo.InvariantCulture).FormatNumber(tolRefFormat, decimalSeparator);
                                 }
                                 catch
                                 {
@@ -391,8 +391,8 @@ namespace Selmetra.MetrLink
                                 // value does the same.
                                 try
                                 {
-                                    var temp = double.Parse(toleranceLimit.Replace(decimalSeparator, '.'), CultureInfo.InvariantCulture);
-                                    var temp2 = double.Parse(priority.Replace(decimalSeparator, '.'), CultureInfo.InvariantCulture);
+                                    var temp = toleranceLimit.ParseNumber(decimalSeparator);
+                                    var temp2 = priority.ParseNumber(decimalSeparator);
                                     if (temp == 0 || temp2 == 0)
                                     {
                                         record.Tur = string.Empty;
@@ -435,7 +435,7 @@ namespace Selmetra.MetrLink
                                 // the tolerance parse as numbers; otherwise they stay at whatever
                                 // the new record holds. Example: Fixq 10.0 and Tol 0.5 give 9.5
                                 // and 10.5.
-                                if (double.TryParse(record.Fixq.Replace(decimalSeparator, '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out dLowerLimit) && double.TryParse(record.Tol.Replace(decimalSeparator, '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out dUpperLimit))
+                                if (record.Fixq.TryParseNumber(decimalSeparator, out dLowerLimit) && record.Tol.TryParseNumber(decimalSeparator, out dUpperLimit))
                                 {
                                     record.Lower_limit = (dLowerLimit - dUpperLimit).ToString(CultureInfo.InvariantCulture).FormatNumber(tolFormat, decimalSeparator);
                                     record.Upper_limit = (dLowerLimit + dUpperLimit).ToString(CultureInfo.InvariantCulture).FormatNumber(tolFormat, decimalSeparator);

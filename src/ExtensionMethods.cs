@@ -76,11 +76,29 @@ namespace Selmetra.XCal.ExtensionMethods
         {
             double number;
             if (string.IsNullOrEmpty(format) || value == null || value == "NULL" || value == Missing ||
-                !double.TryParse(value.Replace(decimalSeparator, '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+                !value.TryParseNumber(decimalSeparator, out number))
             {
                 return value;
             }
             return number.ToString(format.Replace(decimalSeparator, '.'), CultureInfo.InvariantCulture).Replace('.', decimalSeparator);
+        }
+
+        /// <summary>
+        /// Reads a number whose decimal point may be <paramref name="decimalSeparator"/>, the same
+        /// on every machine whatever its culture.
+        /// </summary>
+        internal static bool TryParseNumber(this string value, char decimalSeparator, out double number)
+        {
+            return double.TryParse(value.Replace(decimalSeparator, '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out number);
+        }
+
+        /// <summary>
+        /// The number of a value whose decimal point may be <paramref name="decimalSeparator"/>;
+        /// throws, as double.Parse does, when the value is no number.
+        /// </summary>
+        internal static double ParseNumber(this string value, char decimalSeparator)
+        {
+            return double.Parse(value.Replace(decimalSeparator, '.'), CultureInfo.InvariantCulture);
         }
 
         /// <summary>
