@@ -1092,7 +1092,7 @@ namespace Selmetra.MetrLink
         internal string C2388
         {
             get { return c2388 == "-9999" ? "NULL" : c2388; }
-            set { c2388 = value.FormatNumber(c2388Format, decimalSeparator).Truncate(2); }
+            set { c2388 = value.FormatNumber(c2388Format, decimalSeparator).Truncate(9, 2); }
         }
 
         /// <summary>
@@ -1110,7 +1110,7 @@ namespace Selmetra.MetrLink
         internal string C2390
         {
             get { return c2390 == "-9999" ? "NULL" : c2390; }
-            set { c2390 = value.FormatNumber(c2390Format, decimalSeparator).Truncate(2); }
+            set { c2390 = value.FormatNumber(c2390Format, decimalSeparator).Truncate(9, 2); }
         }
 
         /// <summary>

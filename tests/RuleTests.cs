@@ -82,10 +82,10 @@ namespace Selmetra.MetrLink.Tests
         [Fact]
         public void RecordsSqlFieldsAndValues()
         {
-            var calibration = new CalRecord { AssetNumberDUT = "DUT-1", AssetNumberRef1 = "R12", AssetNumberRef2 = "R1", AssetNumberRef3 = "R12", C2392 = "12.345" };
+            var calibration = new CalRecord { AssetNumberDUT = "DUT-1", AssetNumberRef1 = "R12", AssetNumberRef2 = "R1", AssetNumberRef3 = "R12", C2388 = "12.345", C2390 = "12.345", C2392 = "12.345" };
             Assert.True(calibration.SetFieldsAndValues());
-            Assert.Equal("I4201,C2340_1,C2340_2,C2392", calibration.Fields);
-            Assert.Equal("DUT-1,R12,R1,12.35", calibration.Values);
+            Assert.Equal("I4201,C2340_1,C2340_2,C2388,C2390,C2392", calibration.Fields);
+            Assert.Equal("DUT-1,R12,R1,12.35,12.35,12.35", calibration.Values);
 
             var standards = new StandardsRecord { C2340_1 = "S1", C2340_2 = "S2" };
             Assert.True(standards.SetFieldsAndValues());
