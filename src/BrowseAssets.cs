@@ -47,9 +47,9 @@ namespace Selmetra.MetrLink
         internal void SetText(string pipedLabels)
         {
             if (pipedLabels.Trim().Length == 0) return;
-            Text = CommonFunctions.QuoteExtract(pipedLabels, 0, 0x1, "|");
-            checkUpdateCompass.Text = CommonFunctions.QuoteExtract(pipedLabels, 0x1, 0x2, "|");
-            buttonOK.Text = CommonFunctions.QuoteExtract(pipedLabels, 0x2, 0x3, "|");
+            Text = CommonFunctions.QuoteExtract(pipedLabels, 0, 1, "|");
+            checkUpdateCompass.Text = CommonFunctions.QuoteExtract(pipedLabels, 1, 2, "|");
+            buttonOK.Text = CommonFunctions.QuoteExtract(pipedLabels, 2, 3, "|");
             
         }
         #endregion Public methods
@@ -100,7 +100,7 @@ namespace Selmetra.MetrLink
             // A double click on the column header reports row -1 and must not select anything.
             if (e.RowIndex < 0) return;
             currentRow = e.RowIndex;
-            currentMtag = Convert.ToString(AdapterGrid.Rows[currentRow].Cells[0x0].Value);
+            currentMtag = Convert.ToString(AdapterGrid.Rows[currentRow].Cells[0].Value);
             // Reuses the OK path so a double click sets the same flags and hides the form.
             buttonOK_Click(null, null);
         }
@@ -126,7 +126,7 @@ namespace Selmetra.MetrLink
         {
             if (currentRow < 0 || currentRow >= AdapterGrid.Rows.Count)
                 return;
-            currentMtag = Convert.ToString(AdapterGrid.Rows[currentRow].Cells[0x0].Value);
+            currentMtag = Convert.ToString(AdapterGrid.Rows[currentRow].Cells[0].Value);
             assetSelected = true;
             updateDut = checkUpdateCompass.Checked;
             // Hide rather than Close keeps the form alive so the caller can read AssetSelected,
