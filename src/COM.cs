@@ -153,7 +153,7 @@ namespace Selmetra.MetrLink
             try
             {
                 DataTable recordTable = MTExport.GetDateTime(mtExport.ConnectionString, mTag);
-                object before = Missing.Value;
+                object missing = Missing.Value;
                 object index = 1;
 
                 int recordCount = recordTable.Rows.Count;
@@ -168,7 +168,7 @@ namespace Selmetra.MetrLink
                     {
                         index = i + 1;
                         //PI #21378 - remove dependency on C# 4.0 runtime
-                        ((VBA.Collection)table.Item(ref index)).Add(ref recordTable.Rows[i].ItemArray[j], ref before, ref before, ref before);
+                        ((VBA.Collection)table.Item(ref index)).Add(ref recordTable.Rows[i].ItemArray[j], ref missing, ref missing, ref missing);
                     }
                 }
 
@@ -264,8 +264,8 @@ namespace Selmetra.MetrLink
 
                 Cursor.Current = Cursors.WaitCursor;
 
-                object before = Missing.Value;
-                object dbNull = null;
+                object missing = Missing.Value;
+                object row = null;
 
                 sb = new StringBuilder();
 
@@ -293,8 +293,8 @@ namespace Selmetra.MetrLink
                         }
                     }
 
-                    dbNull = sb.ToString();
-                    table.Add(ref dbNull, ref before, ref before, ref before);
+                    row = sb.ToString();
+                    table.Add(ref row, ref missing, ref missing, ref missing);
                 }
 
                 Cursor.Current = Cursors.Default;
@@ -338,8 +338,8 @@ namespace Selmetra.MetrLink
 
                 pipedHeaders = sb.ToString();
 
-                object before = Missing.Value;
-                object dbNull = null;
+                object missing = Missing.Value;
+                object row = null;
 
                 sb = new StringBuilder();
 
@@ -357,8 +357,8 @@ namespace Selmetra.MetrLink
                         }
                     }
 
-                    dbNull = sb.ToString();
-                    table.Add(ref dbNull, ref before, ref before, ref before);
+                    row = sb.ToString();
+                    table.Add(ref row, ref missing, ref missing, ref missing);
                 }
 
                 return true;
@@ -415,8 +415,8 @@ namespace Selmetra.MetrLink
 
                 pipedHeaders = sb.ToString();
 
-                object before = Missing.Value;
-                object dbNull = null;
+                object missing = Missing.Value;
+                object row = null;
 
                 sb = new StringBuilder();
 
@@ -434,8 +434,8 @@ namespace Selmetra.MetrLink
                         }
                     }
 
-                    dbNull = sb.ToString();
-                    table.Add(ref dbNull, ref before, ref before, ref before);
+                    row = sb.ToString();
+                    table.Add(ref row, ref missing, ref missing, ref missing);
                 }
 
                 return true;
