@@ -103,17 +103,17 @@ namespace Selmetra.MetrLink
             string modifier = string.Empty;
             bool bRangeOnly = false;
             object DataSetNum = null;
-            string tempBuf = string.Empty;
+            string endDate = string.Empty;
             string col = string.Empty;
             object key = null;
-            object iDataPt = null;
-            object jID = null;
+            object iRef = null;
+            object kRef = null;
             object jRef = null;
             ResultsRecord record;
             string fixedValue = string.Empty;
             string inputValue = string.Empty;
             string toleranceLimit = string.Empty;
-            string priority = string.Empty;
+            string toleranceReference = string.Empty;
             string testStatus = string.Empty;
             string fixedPrefix = string.Empty;
             string fixedUnit = string.Empty;
@@ -141,15 +141,15 @@ namespace Selmetra.MetrLink
                     inputUnit = string.Empty;
                     toleranceLimit = string.Empty;
                     testStatus = string.Empty;
-                    priority = string.Empty;
-                    iDataPt = i;
-                    for (j = 1; j <= testData.DataPointCollection.Item(iDataPt).Count(); j++)
+                    toleranceReference = string.Empty;
+                    iRef = i;
+                    for (j = 1; j <= testData.DataPointCollection.Item(iRef).Count(); j++)
                     {
                         jRef = j;
-                        for (k = 1; k <= testData.DataPointCollection.Item(iDataPt).Item(jRef).Count(); k++)
+                        for (k = 1; k <= testData.DataPointCollection.Item(iRef).Item(jRef).Count(); k++)
                         {
-                            jID = k;
-                            numData = testData.DataPointCollection.Item(iDataPt).Item(jRef).Item(jID).Count();
+                            kRef = k;
+                            numData = testData.DataPointCollection.Item(iRef).Item(jRef).Item(kRef).Count();
                             for (short ii = 1; ii <= numData; ii++)
                             {
                                 // Only the very first data item fills the run header: reference
@@ -195,12 +195,12 @@ namespace Selmetra.MetrLink
                                                        testData.DUT.CalibrationCoefficient4.FormatNumber(GetFormatStringDirect("0.0000000", decimalSeparator), decimalSeparator),
                                                        testData.DUT.CalibrationCoefficient5.FormatNumber(GetFormatStringDirect("0.0000000", decimalSeparator), decimalSeparator),
                                                        testData.DUT.CalibrationCoefficient6.FormatNumber(GetFormatStringDirect("0.0000000", decimalSeparator), decimalSeparator) };
-                                    // This collects the coefficients that are blank or "NULL",
-                                    // despite its name. When all six are blank the run stores
+                                    // This collects the coefficients that are blank or "NULL".
+                                    // When all six are blank the run stores
                                     // "NULL". Otherwise all six are joined with ";", and blanks
                                     // stay as empty slots. Example: 1.0000000;;;;;
-                                    var hasValue = cal.Where(s => s == "NULL" || s.Trim().Length == 0);
-                                    if (hasValue.Count() < 6)
+                                    var blanks = cal.Where(s => s == "NULL" || s.Trim().Length == 0);
+                                    if (blanks.Count() < 6)
                                     {
                                         for (int index = 0; index < 6; index++)
                                         {
@@ -220,19 +220,19 @@ namespace Selmetra.MetrLink
                                         calibration.Coefficients = "NULL";
                                     }
                                 }
-                                if (i == testData.DataPointCollection.Count() && j == testData.DataPointCollection.Item(iDataPt).Count() && k == testData.DataPointCollection.Item(iDataPt).Item(jRef).Count() && ii == numData)
+                                if (i == testData.DataPointCollection.Count() && j == testData.DataPointCollection.Item(iRef).Count() && k == testData.DataPointCollection.Item(iRef).Item(jRef).Count() && ii == numData)
                                 {
                                     col = "100002";
-                                    tempBuf = testData.SelectDataItemFromID(col, ref bRangeOnly, i, j, k, ii, ref DataSetNum);
+                                    endDate = testData.SelectDataItemFromID(col, ref bRangeOnly, i, j, k, ii, ref DataSetNum);
                                     // A "DEMO" end date is replaced by the file date so the run
                                     // still gets a usable end date.
-                                    if (tempBuf.Trim().ToUpper() == "DEMO")
+                                    if (endDate.Trim().ToUpper() == "DEMO")
                                     {
                                         calibration.EndDate = testData.GeneralHeader.FileDate.C4PToMBDate();
                                     }
                                     else
                                     {
-                                        calibration.EndDate = tempBuf.C4PToMBDate();
+                                        calibration.EndDate = endDate.C4PToMBDate();
                                     }
                                     col = "100003";
                                     calibration.EndTime = testData.SelectDataItemFromID(col, ref bRangeOnly, i, j, k, ii, ref DataSetNum);
@@ -357,8 +357,8 @@ namespace Selmetra.MetrLink
                                 record.Rel_err_u = "%";
                                 col = "200015";
                                 var tolRefFormat = GetFormatString(col);
-                                priority = testData.SelectDataItemFromID(col, ref bRangeOnly, i, j, k, ii, ref DataSetNum).FormatNumber(tolRefFormat, decimalSeparator);
-                                record.Tol_ref = priority;
+                                toleranceReference = testData.SelectDataItemFromID(col, ref bRangeOnly, i, j, k, ii, ref DataSetNum).FormatNumber(tolRefFormat, decimalSeparator);
+                                record.Tol_ref = toleranceReference;
                                 try
                                 {
                                     // The negative tolerance bound is the measured value minus the
@@ -391,15 +391,15 @@ namespace Selmetra.MetrLink
                                 // value does the same.
                                 try
                                 {
-                                    var temp = toleranceLimit.ParseNumber(decimalSeparator);
-                                    var temp2 = priority.ParseNumber(decimalSeparator);
-                                    if (temp == 0 || temp2 == 0)
+                                    var limit = toleranceLimit.ParseNumber(decimalSeparator);
+                                    var reference = toleranceReference.ParseNumber(decimalSeparator);
+                                    if (limit == 0 || reference == 0)
                                     {
                                         record.Tur = string.Empty;
                                     }
                                     else
                                     {
-                                        record.Tur = (temp / temp2).ToString(CultureInfo.InvariantCulture).FormatNumber(tolRefFormat, decimalSeparator);
+                                        record.Tur = (limit / reference).ToString(CultureInfo.InvariantCulture).FormatNumber(tolRefFormat, decimalSeparator);
                                     }
                                 }
                                 catch
@@ -429,16 +429,16 @@ namespace Selmetra.MetrLink
                                 record.Lower_limit_u = record.Fixq_u;
                                 record.Upper_limit_p = record.Fixq_p;
                                 record.Upper_limit_u = record.Fixq_u;
-                                double dLowerLimit = 0;
-                                double dUpperLimit = 0;
+                                double stimulus = 0;
+                                double tolerance = 0;
                                 // Lower and upper limits are set only when both the stimulus and
                                 // the tolerance parse as numbers; otherwise they stay at whatever
                                 // the new record holds. Example: Fixq 10.0 and Tol 0.5 give 9.5
                                 // and 10.5.
-                                if (record.Fixq.TryParseNumber(decimalSeparator, out dLowerLimit) && record.Tol.TryParseNumber(decimalSeparator, out dUpperLimit))
+                                if (record.Fixq.TryParseNumber(decimalSeparator, out stimulus) && record.Tol.TryParseNumber(decimalSeparator, out tolerance))
                                 {
-                                    record.Lower_limit = (dLowerLimit - dUpperLimit).ToString(CultureInfo.InvariantCulture).FormatNumber(tolFormat, decimalSeparator);
-                                    record.Upper_limit = (dLowerLimit + dUpperLimit).ToString(CultureInfo.InvariantCulture).FormatNumber(tolFormat, decimalSeparator);
+                                    record.Lower_limit = (stimulus - tolerance).ToString(CultureInfo.InvariantCulture).FormatNumber(tolFormat, decimalSeparator);
+                                    record.Upper_limit = (stimulus + tolerance).ToString(CultureInfo.InvariantCulture).FormatNumber(tolFormat, decimalSeparator);
                                 }
                                 record.Result_type = "Numeric";
                                 record.Corr_flag = "0";
@@ -469,15 +469,15 @@ namespace Selmetra.MetrLink
         private string GetFormatString(string refNum)
         {
             object key = "ID" + refNum;
-            clsDataInfo temp = null;
+            clsDataInfo dataInfo = null;
             try
             {
-                temp = (clsDataInfo)(this.testData.DataInfoCollection.Item(key));
+                dataInfo = this.testData.DataInfoCollection.Item(key);
             }
             catch { }
-            if (temp != null)
+            if (dataInfo != null)
             {
-                return temp.DataFormat;
+                return dataInfo.DataFormat;
             }
             return string.Empty;
         }
@@ -490,7 +490,7 @@ namespace Selmetra.MetrLink
         /// <returns>The corrected mathematical format specifier string</returns>
         private string GetFormatStringDirect(string formatString, char decimalSeparator)
         {
-            // Only the first '.' is not special; every period in the format is replaced.
+            // Every period in the format is replaced.
             return formatString.Replace('.', decimalSeparator);
         }
 
