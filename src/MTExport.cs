@@ -176,11 +176,11 @@ namespace Selmetra.MetrLink
                     catch { }//swallow exceptions
 
                     //check for presence of data, fast and efficient via count rows
-                    using (OdbcCommand reader = new OdbcCommand())
+                    using (OdbcCommand countCmd = new OdbcCommand())
                     {
-                        reader.Connection = conn;
-                        reader.CommandText = "SELECT COUNT(*) FROM mt.Inventory WHERE I4299 = 'A' " + (filter.Trim().Length > 0 ? "AND " + filter : string.Empty);
-                        int dataExists = (int)reader.ExecuteScalar();
+                        countCmd.Connection = conn;
+                        countCmd.CommandText = "SELECT COUNT(*) FROM mt.Inventory WHERE I4299 = 'A' " + (filter.Trim().Length > 0 ? "AND " + filter : string.Empty);
+                        int dataExists = (int)countCmd.ExecuteScalar();
                         if (dataExists == 0) { return new DataTable(); }
                     }
 
@@ -218,7 +218,7 @@ namespace Selmetra.MetrLink
                     {
                         calDataCmd.Connection = conn;
                         calDataCmd.CommandText = "SELECT COUNT(*) FROM mt.Calibration WHERE mTag = " + mTag.ToQuotedSQL() + ";";
-                        return short.Parse(calDataCmd.ExecuteScalar().ToString()); ;
+                        return short.Parse(calDataCmd.ExecuteScalar().ToString());
                     }
                 }
             }
