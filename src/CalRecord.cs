@@ -2713,10 +2713,10 @@ namespace Selmetra.MetrLink
         {
             // Create list of unique numbers
             string UpdatedValues = null;
-            int index = CountUniqueAssetReferences(ref UpdatedValues);
+            int count = CountUniqueAssetReferences(ref UpdatedValues);
 
             // Loop through count and add necessary fields.
-            for (int i = 0; i < index; i++)
+            for (int i = 0; i < count; i++)
             {
                 sbFields.AppendLine("2340");
             }
@@ -2730,7 +2730,7 @@ namespace Selmetra.MetrLink
         {
             // Create list of unique numbers
             string UpdatedValues = string.Empty;
-            int index = CountUniqueAssetReferences(ref UpdatedValues);
+            CountUniqueAssetReferences(ref UpdatedValues);
             sb.Append(UpdatedValues);
         }
 
