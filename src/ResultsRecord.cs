@@ -266,8 +266,8 @@ namespace Selmetra.MetrLink
         private string modifiedby = "NULL";
         private string test_step2 = "NULL";
         /// <summary>
-        /// These three start empty, and nothing shown here assigns them, so their getters return an
-        /// empty string.
+        /// These three start empty, and nothing assigns them, so their getters return an empty
+        /// string.
         /// </summary>
         private string fields = string.Empty;
         private string values = string.Empty;
@@ -4112,8 +4112,8 @@ namespace Selmetra.MetrLink
             StringBuilder sb = new StringBuilder();
             // Value 1 lines up with definition column "4201".
             sb.Append(AssetNumber);
-            // The numbering here counts separators, not values. The last value at 4198 has no
-            // separator after it, so there are 66 separators for 67 values.
+            // The numbering here counts separators, not values. The last value has no separator
+            // after it, so there are 66 separators for 67 values.
             sb.Append(Utility.ExportSeparator); // 1
             // Value 2 lines up with definition column "2301" and holds the output of C4PToMBDate.
             sb.Append(C2301);
