@@ -771,7 +771,8 @@ namespace Selmetra.MetrLink
         #endregion Misc Public Interfaces
         #region Private fields
         private readonly MTExport mtExport = new MTExport();
-        private readonly CalibrationEvent calibration = new CalibrationEvent();		private Login login = new Login();
+        private readonly CalibrationEvent calibration = new CalibrationEvent();
+        private Login login = new Login();
 
         private string pipedUILabels = string.Empty;
         private char decimalSeparator = '.';
