@@ -196,9 +196,9 @@ namespace Selmetra.MetrLink
                                                        testData.DUT.CalibrationCoefficient5.FormatNumber(GetFormatStringDirect("0.0000000", decimalSeparator), decimalSeparator),
                                                        testData.DUT.CalibrationCoefficient6.FormatNumber(GetFormatStringDirect("0.0000000", decimalSeparator), decimalSeparator) };
                                     // This collects the coefficients that are blank or "NULL".
-                                    // When all six are blank the run stores
-                                    // "NULL". Otherwise all six are joined with ";", and blanks
-                                    // stay as empty slots. Example: 1.0000000;;;;;
+                                    // When all six are blank the run stores "NULL". Otherwise all
+                                    // six are joined with ";", and blanks stay as empty slots.
+                                    // Example: 1.0000000;;;;;
                                     var blanks = cal.Where(s => s == "NULL" || s.Trim().Length == 0);
                                     if (blanks.Count() < 6)
                                     {
